@@ -130,5 +130,11 @@ namespace Inventor
             [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(0)]
             [return: MarshalAs(UnmanagedType.Interface)]get;
         }
+
+        [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(50371330)]
+        [return: MarshalAs(UnmanagedType.Interface)]
+        ButtonDefinition AddButtonDefinition([In][MarshalAs(UnmanagedType.BStr)] string DisplayName, [In][MarshalAs(UnmanagedType.BStr)] string InternalName, [In] CommandTypesEnum Classification,
+            [In][Optional][MarshalAs(UnmanagedType.Struct)] object ClientId, [In][Optional, DefaultParameterValue("")][MarshalAs(UnmanagedType.BStr)] string DescriptionText, [In][Optional, DefaultParameterValue("")][MarshalAs(UnmanagedType.BStr)] string ToolTipText,
+            [In][Optional][MarshalAs(UnmanagedType.Struct)] object StandardIcon, [In][Optional][MarshalAs(UnmanagedType.Struct)] object LargeIcon, [In][Optional, DefaultParameterValue(ButtonDisplayEnum.kDisplayTextInLearningMode)] ButtonDisplayEnum ButtonDisplay);
     }
 }
