@@ -206,7 +206,9 @@ namespace InventorStandIn
 
         public double[] Offset()
         {
-            return parent == null ? translation : translation.Select((v, i) => v + parent.Offset()[i]).ToArray();
+            if (parent == null) return translation;
+            double[] parentOffset = parent.Offset();
+            return translation.Select((v, i) => v + parentOffset[i]).ToArray();
         }
 
         /// <summary>

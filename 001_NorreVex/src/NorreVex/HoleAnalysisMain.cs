@@ -37,6 +37,9 @@ namespace NorreVex
                 Log.Info("Hole analysis of " + assemblyDocument.FullFileName + ", tolerance " + InputUI.alignmentTolerance + " in");
 
                 CollectComponents(assemblyDocument.ComponentDefinition.Occurrences);
+                // Holes and slots are read once for each part document, whatever pairs it is in.
+                Dictionary<PartDocument, List<HoleFaceData>> holes = new Dictionary<PartDocument, List<HoleFaceData>>();
+                Dictionary<PartDocument, List<SlotFaceData>> slots = new Dictionary<PartDocument, List<SlotFaceData>>();
                 // Components whose range boxes meet are taken as mating; i and j also name them in the vID.
                 for (int i = 0; i < allComponentsInfos.Count; i++)
                 {
@@ -48,10 +51,16 @@ namespace NorreVex
                         mating.componentOccurrence2 = allComponentsInfos[j].componentOccurrence;
                         mating.partDocument1 = (PartDocument)mating.componentOccurrence1.Definition.Document;
                         mating.partDocument2 = (PartDocument)mating.componentOccurrence2.Definition.Document;
-                        mating.holeFaceDatas1 = GetHoles(mating.partDocument1);
-                        mating.holeFaceDatas2 = GetHoles(mating.partDocument2);
-                        mating.slotFaceDatas1 = GetSlots(mating.partDocument1);
-                        mating.slotFaceDatas2 = GetSlots(mating.partDocument2);
+                        foreach (PartDocument partDocument in new[] { mating.partDocument1, mating.partDocument2 })
+                        {
+                            if (holes.ContainsKey(partDocument)) continue;
+                            holes[partDocument] = GetHoles(partDocument);
+                            slots[partDocument] = GetSlots(partDocument);
+                        }
+                        mating.holeFaceDatas1 = holes[mating.partDocument1];
+                        mating.holeFaceDatas2 = holes[mating.partDocument2];
+                        mating.slotFaceDatas1 = slots[mating.partDocument1];
+                        mating.slotFaceDatas2 = slots[mating.partDocument2];
                         allMatingComponents.Add(mating);
 
                         CheckHoleAlignment(mating, i, j);
