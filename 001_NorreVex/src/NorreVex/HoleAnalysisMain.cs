@@ -125,10 +125,11 @@ namespace NorreVex
                 else
                 {
                     Box box = occurrence.RangeBox;
+                    Inventor.Point min = box.MinPoint, max = box.MaxPoint;
                     ComponentInfo componentInfo = new ComponentInfo();
                     componentInfo.componentOccurrence = occurrence;
                     componentInfo.componentName = occurrence.Name;
-                    componentInfo.aabbBox = new AabbBox(box.MinPoint.X, box.MinPoint.Y, box.MinPoint.Z, box.MaxPoint.X, box.MaxPoint.Y, box.MaxPoint.Z);
+                    componentInfo.aabbBox = new AabbBox(min.X, min.Y, min.Z, max.X, max.Y, max.Z);
                     allComponentsInfos.Add(componentInfo);
                 }
             }
