@@ -43,6 +43,7 @@ namespace NorreVex.Tests
         {
             Open();
             Assert.Equal(new[] { "Please enter hole to hole distance" }, Messages(() => Analyse("")));
+            Assert.Equal(new[] { "Please enter hole to hole distance" }, Messages(() => Analyse(".")));
             Assert.Equal(new[] { "Enter hole to hole distance greater than zero" }, Messages(() => Analyse("0")));
             Assert.Empty(OpenForms().OfType<ReportUI>());
             Assert.NotNull(Analyse("76.2"));

@@ -31,7 +31,7 @@ namespace NorreVex
         public static double alignmentTolerance = 3;
         private void buttonDoAnalysis_Click(object sender, EventArgs e)
         {
-            if (string.IsNullOrEmpty(textBoxHoleDistance.Text)) { MessageBox.Show("Please enter hole to hole distance"); return; }
+            if (string.IsNullOrEmpty(textBoxHoleDistance.Text) || !double.TryParse(textBoxHoleDistance.Text, out _)) { MessageBox.Show("Please enter hole to hole distance"); return; }
             // Text such as "0" or "0.00" parses to zero and is refused.
             if (double.Parse(textBoxHoleDistance.Text) == 0) { MessageBox.Show("Enter hole to hole distance greater than zero"); return; }
             alignmentTolerance = double.Parse(textBoxHoleDistance.Text);

@@ -123,6 +123,7 @@ namespace NorreVex
                     excelBook.SaveAs(excelPath);
                     excelBook.Close();
                     excelApp.Quit();
+                    excelApp = null;
 
                     Log.Info("Report excel " + excelPath + " is created.");
                     // This waits five seconds on the UI thread after Quit. The file is then opened
@@ -137,6 +138,11 @@ namespace NorreVex
                 {
                     // On failure the full exception text is both logged and shown to the user.
                     Cursor = Cursors.Default;
+                    // Excel is quit here too, so a failed export leaves no hidden Excel running.
+                    if (excelApp != null)
+                    {
+                        excelApp.Quit();
+                    }
                     Log.Error("Error in excel report \r\n" + ex.ToString());
                     MessageBox.Show("Error in excel report \r\n" + ex.ToString());
                 }
