@@ -2,7 +2,6 @@ using System.Collections;
 using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
-using Object = System.Object;
 namespace Inventor
 {
    
@@ -125,7 +124,7 @@ namespace Inventor
         [DispId(0)]
         ControlDefinition this[[In]
                                 [MarshalAs(UnmanagedType.Struct)]
-                                Object Index]
+                                object Index]
         {
             [MethodImpl(MethodImplOptions.InternalCall | MethodImplOptions.PreserveSig), DispId(0)]
             [return: MarshalAs(UnmanagedType.Interface)]get;
