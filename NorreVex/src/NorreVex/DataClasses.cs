@@ -76,8 +76,8 @@ namespace NorreVex
             slotFaces = new List<Face>();
             // Size fields start at zero, so a zero diameter or length means the slot has not been
             // measured yet.
-            slotDiameter = 0.0f;
-            slotLength = 0.0f;
+            slotDiameter = 0.0;
+            slotLength = 0.0;
         }
     }
 
@@ -130,9 +130,8 @@ namespace NorreVex
             holeName2 = string.Empty;
             holeType2 = string.Empty;
             holeSize2 = string.Empty;
-            // The float literal 0.0f widens exactly to the double 0.0; a zero distance here means
-            // unset, not proven coaxial.
-            axisDistance = 0.0f;
+            // A zero distance here means unset, not proven coaxial.
+            axisDistance = 0.0;
             vID = string.Empty;
             // slotFaces starts as an empty list, while the four slot face proxies stay null until
             // a slot row fills them.

@@ -118,8 +118,6 @@ namespace NorreVex
                     border.LineStyle = Microsoft.Office.Interop.Excel.XlLineStyle.xlContinuous;
                     border.Weight = 2d;
 
-                    Microsoft.Office.Interop.Excel.Range headerRange = excelSheet.Range[excelSheet.Cells[1, 1], excelSheet.Cells[2, listViewReport.Columns.Count]];
-
                     excelBook.SaveAs(excelPath);
                     excelBook.Close();
                     excelApp.Quit();
